@@ -1,0 +1,8 @@
+namespace GoDiscover
+{
+    public abstract class SelfOrganizedRoot<TSelf>
+        : SelfOrganizedParent<TSelf>, ISelfOrganizedRoot<TSelf> 
+            where TSelf : SelfOrganizedRoot<TSelf>, ISelfOrganizedParent<TSelf>, ISelfOrganizedRoot<TSelf>
+    {
+    }
+}
