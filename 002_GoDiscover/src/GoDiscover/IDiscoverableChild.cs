@@ -1,0 +1,13 @@
+using System.ComponentModel.Composition;
+
+namespace GoDiscover
+{
+    /// <summary>
+    ///     A child of <typeparamref name="TParent"/>; every implementing class is exported under this closed contract.
+    /// </summary>
+    [InheritedExport]
+    public interface IDiscoverableChild<TParent>
+        where TParent : IDiscoverableParent<TParent>
+    {
+    }
+}
