@@ -1,0 +1,9 @@
+namespace GoDiscover.Web
+{
+    /// <summary>
+    ///     A page of any web application.
+    /// </summary>
+    public interface IWebPage
+    {
+    }
+}

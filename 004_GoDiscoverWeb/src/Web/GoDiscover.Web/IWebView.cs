@@ -1,0 +1,9 @@
+namespace GoDiscover.Web
+{
+    /// <summary>
+    ///     A view of any web page.
+    /// </summary>
+    public interface IWebView
+    {
+    }
+}
