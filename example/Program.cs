@@ -28,8 +28,8 @@ namespace GoDiscover.Example
 
         private static void Print(object node, int depth)
         {
-            Console.WriteLine(new string(' ', depth * 2) + node.GetType().Name);
             var type = node.GetType();
+            Console.WriteLine(new string(' ', depth * 2) + type.Name);
             var children = type.GetProperty("Children") ?? type.GetProperty("Pages") ?? type.GetProperty("Views");
             if (children == null)
             {
