@@ -30,28 +30,22 @@ namespace GoDiscover.Tests.Unit
                 Assert.IsNotNull(Roots);
                 Assert.AreEqual(3, Roots.Count());
 
-                Assert.AreEqual(2, ((DiscoverableParent<AlphaRoot>)(Roots.FirstOf<AlphaRoot>())).Children.Count());
-                Assert.AreEqual(3, ((DiscoverableParent<AlphaChildOne>)(((DiscoverableParent<AlphaRoot>)Roots.FirstOf<AlphaRoot>())
-                        .FirstChildOf<AlphaChildOne>())).Children.Count());
-                Assert.AreEqual(0, ((DiscoverableParent<AlphaChildOneFirst>)(((DiscoverableParent<AlphaChildOne>)(((DiscoverableParent<AlphaRoot>)Roots.FirstOf<AlphaRoot>())
-                        .FirstChildOf<AlphaChildOne>())).FirstChildOf<AlphaChildOneFirst>())).Children.Count());
-                Assert.AreEqual(0, ((DiscoverableParent<AlphaChildOneSecond>)(((DiscoverableParent<AlphaChildOne>)(((DiscoverableParent<AlphaRoot>)Roots.FirstOf<AlphaRoot>())
-                        .FirstChildOf<AlphaChildOne>())).FirstChildOf<AlphaChildOneSecond>())).Children.Count());
-                Assert.AreEqual(2, ((DiscoverableParent<AlphaChildOneThird>)(((DiscoverableParent<AlphaChildOne>)(((DiscoverableParent<AlphaRoot>)Roots.FirstOf<AlphaRoot>())
-                        .FirstChildOf<AlphaChildOne>())).FirstChildOf<AlphaChildOneThird>())).Children.Count());
-                Assert.AreEqual(0, ((DiscoverableParent<AlphaChildTwo>)(((DiscoverableParent<AlphaRoot>)Roots.FirstOf<AlphaRoot>()).FirstChildOf<AlphaChildTwo>())).Children.Count());
+                Assert.AreEqual(2, Roots.FirstOf<AlphaRoot>().Children.Count());
+                Assert.AreEqual(3, Roots.FirstOf<AlphaRoot>().FirstChildOf<AlphaChildOne>().Children.Count());
+                Assert.AreEqual(0, Roots.FirstOf<AlphaRoot>().FirstChildOf<AlphaChildOne>().FirstChildOf<AlphaChildOneFirst>().Children.Count());
+                Assert.AreEqual(0, Roots.FirstOf<AlphaRoot>().FirstChildOf<AlphaChildOne>().FirstChildOf<AlphaChildOneSecond>().Children.Count());
+                Assert.AreEqual(2, Roots.FirstOf<AlphaRoot>().FirstChildOf<AlphaChildOne>().FirstChildOf<AlphaChildOneThird>().Children.Count());
+                Assert.AreEqual(0, Roots.FirstOf<AlphaRoot>().FirstChildOf<AlphaChildTwo>().Children.Count());
 
-                Assert.AreEqual(1, ((DiscoverableParent<BetaRoot>)(Roots.FirstOf<BetaRoot>())).Children.Count());
-                Assert.AreEqual(1, ((DiscoverableParent<BetaChildOne>)(((DiscoverableParent<BetaRoot>)Roots.FirstOf<BetaRoot>())
-                        .FirstChildOf<BetaChildOne>())).Children.Count());
-                Assert.AreEqual(1, ((DiscoverableParent<BetaChildLevel2>)(((DiscoverableParent<BetaChildOne>)(((DiscoverableParent<BetaRoot>)Roots.FirstOf<BetaRoot>())
-                        .FirstChildOf<BetaChildOne>())).FirstChildOf<BetaChildLevel2>())).Children.Count());
-                Assert.AreEqual(1, ((DiscoverableParent<BetaChildLevel3>)(((DiscoverableParent<BetaChildLevel2>)(((DiscoverableParent<BetaChildOne>)(((DiscoverableParent<BetaRoot>)Roots.FirstOf<BetaRoot>())
-                        .FirstChildOf<BetaChildOne>())).FirstChildOf<BetaChildLevel2>())).FirstChildOf<BetaChildLevel3>())).Children.Count());
-                Assert.AreEqual(0, ((DiscoverableParent<BetaChildLevel4>)(((DiscoverableParent<BetaChildLevel3>)(((DiscoverableParent<BetaChildLevel2>)(((DiscoverableParent<BetaChildOne>)(((DiscoverableParent<BetaRoot>)Roots.FirstOf<BetaRoot>())
-                        .FirstChildOf<BetaChildOne>())).FirstChildOf<BetaChildLevel2>())).FirstChildOf<BetaChildLevel3>())).FirstChildOf<BetaChildLevel4>())).Children.Count());
+                Assert.AreEqual(1, Roots.FirstOf<BetaRoot>().Children.Count());
+                Assert.AreEqual(1, Roots.FirstOf<BetaRoot>().FirstChildOf<BetaChildOne>().Children.Count());
+                Assert.AreEqual(1, Roots.FirstOf<BetaRoot>().FirstChildOf<BetaChildOne>().FirstChildOf<BetaChildLevel2>().Children.Count());
+                Assert.AreEqual(1, Roots.FirstOf<BetaRoot>().FirstChildOf<BetaChildOne>().FirstChildOf<BetaChildLevel2>()
+                        .FirstChildOf<BetaChildLevel3>().Children.Count());
+                Assert.AreEqual(0, Roots.FirstOf<BetaRoot>().FirstChildOf<BetaChildOne>().FirstChildOf<BetaChildLevel2>()
+                        .FirstChildOf<BetaChildLevel3>().FirstChildOf<BetaChildLevel4>().Children.Count());
 
-                Assert.AreEqual(0, ((DiscoverableParent<GammaRoot>)(((IEnumerable<GammaRoot>)(Roots.OfType<GammaRoot>())).First())).Children.Count());
+                Assert.AreEqual(0, Roots.OfType<GammaRoot>().First().Children.Count());
             }
         }
     }
