@@ -20,8 +20,7 @@ namespace GoDiscover.Web
             Debug.Assert(Container != null, "An instance of the MEF CompositionContainer containing the exports for the GoDiscover framework must be registered within the CompositionContainer itself.");
             if (Container == null) throw new InvalidOperationException("An instance of the MEF CompositionContainer containing the exports for the GoDiscover framework must be registered within the CompositionContainer itself.");
 
-            var pages = Container.GetExportedValues<IWebPage<TSelf>>();
-            Pages = pages;
+            Pages = Container.GetExportedValues<IWebPage<TSelf>>();
         }
 
         public virtual TPage FirstPageOf<TPage>()

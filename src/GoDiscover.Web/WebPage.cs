@@ -22,8 +22,7 @@ namespace GoDiscover.Web
             Debug.Assert(Container != null, "An instance of the MEF CompositionContainer containing the exports for the GoDiscover framework must be registered within the CompositionContainer itself.");
             if (Container == null) throw new InvalidOperationException("An instance of the MEF CompositionContainer containing the exports for the GoDiscover framework must be registered within the CompositionContainer itself.");
 
-            var views = Container.GetExportedValues<IWebView<TSelf>>();
-            Views = views;
+            Views = Container.GetExportedValues<IWebView<TSelf>>();
         }
 
         public virtual TView FirstViewOf<TView>()
